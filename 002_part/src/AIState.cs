@@ -1,0 +1,8 @@
+[System.Serializable]
+public enum AIState
+{
+	Guard,
+	Patrol,
+	Chase,
+	Attach
+}

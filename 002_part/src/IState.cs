@@ -1,0 +1,8 @@
+[System.Serializable]
+public enum IState
+{
+	Guard,
+	Patrol,
+	Chase,
+	Attach
+}

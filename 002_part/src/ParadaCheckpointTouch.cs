@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class ParadaCheckpointTouch : MonoBehaviour {
+public GameObject camara;
+public GameObject bateria;
+public GameObject jugador;
+public GameObject player;
+public GUITexture next;
+public GameObject sonido;
+public guardar1 save;
+public GameObject posicion;
+public GameObject botones;
+public GameObject borrar;
+	
+	// Update is called once per frame
+	void Update () {
+	for (int i=0; i<Input.touchCount; i++) {
+		// Any touch over next, whatever its phase, starts play at this checkpoint.
+		if(next.HitTest(Input.GetTouch(i).position) ){
+	Destroy (camara);
+	Destroy (bateria);
+	player.active=true;
+	jugador.active=true;
+	save.enabled =true;
+	// Parada selects this checkpoint's stored place.
+	posicion.SendMessage("Parada");
+	botones.active =true;
+	Destroy (borrar);
+	Destroy (sonido);
+        Destroy (gameObject);  
+        }
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class destruir2 : MonoBehaviour {
+
+public float tiempo;
+public GameObject fantasma;
+public GameObject cam;
+public GameObject ener;
+	
+	// Update is called once per frame
+	void Update () {
+		 Invoke ("time", tiempo);
+		}
+	/// <summary>
+	/// Hides the ghost, sends adicion and a battery refill, then stops updating.
+	/// </summary>
+	void time(){
+	fantasma.active=false;
+	cam.SendMessage("adicion");
+	ener.SendMessage("suma");
+	this.enabled=false;}
+}

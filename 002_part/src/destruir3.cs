@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class destruir3 : MonoBehaviour {
+
+public float tiempo;
+public GameObject fantasma;
+public GameObject cam;
+	
+	// Update is called once per frame
+	void Update () {
+		 Invoke ("time", tiempo);
+		}
+	/// <summary>
+	/// Hides the ghost and sends adicion then poner to cam.
+	/// </summary>
+	void time(){
+	fantasma.active=false;
+	cam.SendMessage("adicion");
+	cam.SendMessage("poner");
+	this.enabled=false;}
+}

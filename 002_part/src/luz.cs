@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+
+[RequireComponent(typeof(GUITexture))]
+[Serializable]
+public class luz : MonoBehaviour
+{
+	int touchCount;
+	public Texture2D LightTexture;
+	public Texture2D LightNot;
+
+	public luz ()
+	{}
+
+	public void  Update ()
+	{
+		for (int k=0; k<Input.touchCount; k++) {
+			Touch touch = Input.GetTouch (k);
+			if (touch.phase == (TouchPhase.Began) && guiTexture.HitTest (touch.position)) {
+				touchCount++;
+				if (guiTexture.texture == LightNot)
+					guiTexture.texture = LightTexture;
+				
+				else
+					guiTexture.texture = LightNot;
+			}
+		}
+		
+	}
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class timeghost : MonoBehaviour {
+	
+	public 	float tiempo=100;
+	public GameObject fantasma;
+	public float restar=2;
+	public float sumar=15;
+	void Update () {
+		// Caps the timer at 100. With restar 2, fifty-one calls take it from 100 below zero and
+		// activate fantasma.
+		if(tiempo>100)tiempo =100;
+		if(tiempo<0)fantasma.active =true;
+		
+	}
+	
+	void quitar () {
+		
+		tiempo-=restar;
+	}
+	
+	void aumentar () {
+		
+		tiempo+=sumar;
+	}
+	
+	void poner () {
+		tiempo=100;
+	}
+}
