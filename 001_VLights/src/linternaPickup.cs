@@ -8,7 +8,7 @@ public class linternaPickup : MonoBehaviour
 	
 	public GameObject boton;
 	public interrupPickup interruptor;
-	public mensajelight mensaje;
+	public mensajedeluz mensaje;
 	public GameObject msm;
 	
 	public AudioClip pickupSound;
