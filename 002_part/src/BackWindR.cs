@@ -14,7 +14,7 @@ public class BackWindR : MonoBehaviour
 			{
 				if (Back.HitTest(touch.position))
 				{
-					Cam.SendMessage("PickupItem");
+					Cam.SendMessage("PickUpItem");
 				}
 			}
 		}

@@ -12,7 +12,7 @@ public class BackWindR1 : MonoBehaviour
 	{
 		if (Input.GetKeyDown("s"))
 		{
-			Cam.gameObject.SendMessage("PickupItem");
+			Cam.gameObject.SendMessage("PickUpItem");
 			Wind.active = true;
 			boton.active = false;
 		}

@@ -12,11 +12,11 @@ public GameObject ener;
 		 Invoke ("time", tiempo);
 		}
 	/// <summary>
-	/// Hides the ghost, sends adicion and a battery refill, then stops updating.
+	/// Hides the ghost, sends aumentar and a battery refill, then stops updating.
 	/// </summary>
 	void time(){
 	fantasma.active=false;
-	cam.SendMessage("adicion");
+	cam.SendMessage("aumentar");
 	ener.SendMessage("suma");
 	this.enabled=false;}
 }

@@ -11,11 +11,11 @@ public GameObject cam;
 		 Invoke ("time", tiempo);
 		}
 	/// <summary>
-	/// Hides the ghost and sends adicion then poner to cam.
+	/// Hides the ghost and sends aumentar then poner to cam.
 	/// </summary>
 	void time(){
 	fantasma.active=false;
-	cam.SendMessage("adicion");
+	cam.SendMessage("aumentar");
 	cam.SendMessage("poner");
 	this.enabled=false;}
 }

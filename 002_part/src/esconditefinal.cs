@@ -7,21 +7,21 @@ public GameObject enemigo2;
 
 
 	/// <summary>
-	/// Entering sends rest to the first two enemies and aumentard to the third.
+	/// Entering sends DecreaseChaseRange to the first two enemies and aumentard to the third.
 	/// </summary>
 	void OnTriggerEnter (Collider Col){
 		if(Col.gameObject.tag=="Player"){
-			Enemigo.SendMessage("rest");
-			enemigo1.SendMessage("rest");
+			Enemigo.SendMessage("DecreaseChaseRange");
+			enemigo1.SendMessage("DecreaseChaseRange");
 			enemigo2.SendMessage("aumentard");
 		}
 	}
 	/// <summary>
-	/// Leaving sends plus to the first two and quitared to the third. There is no tag check here.
+	/// Leaving sends IncreaseChaseRange to the first two and quitared to the third. There is no tag check here.
 	/// </summary>
 	void OnTriggerExit(){
-Enemigo.SendMessage("plus");
-	enemigo1.SendMessage("plus");
+Enemigo.SendMessage("IncreaseChaseRange");
+	enemigo1.SendMessage("IncreaseChaseRange");
 	enemigo2.SendMessage("quitared");
 	}
 }
