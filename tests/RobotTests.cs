@@ -50,4 +50,43 @@ public class RobotTests : SceneTest
 		Assert.Equal(AIState.Guard, robot.state);
 		Assert.True(Vector3.Distance(robot.transform.position, second.transform.position) < 2);
 	}
+
+	// P2: the player inside the radius schedules screamer and is seen once; lost sight chases ChaseTime, then patrols.
+	[Fact]
+	public void PlayerInRadiusScreamsThenChaseTimesOut()
+	{
+		robot.tiempo = 1;
+		player.transform.position = new Vector3(0, 0, 1.5f);
+		Host.Step(0.25f);
+		Assert.Equal(AIState.Attach, robot.state);
+		Assert.True(robot.CamPrin.enabled);
+		Assert.False(robot.Map.active);
+		Assert.Equal(0, robot.viewSphereRadius);
+		Host.Step(0.25f);
+		Assert.True(robot.boton == null);
+		Assert.Equal(AIState.Chase, robot.state);
+		Assert.False(robot.susto.active);
+		Run(3);
+		Assert.True(robot.susto.active);
+		Assert.Equal(AIState.Patrol, robot.state);
+		Assert.Contains("Back to Patrol.", Host.Log);
+	}
+
+	// P2: sumar and restar move the radius, clamped to 0..2; a forward ray on "Puerta" plays animAbrir.
+	[Fact]
+	public void RadiusClampsAndDoorRayOpens()
+	{
+		robot.distancia = 5;
+		robot.puerta = Clips("door", "abrir").gameObject;
+		BoxCollider door = Add<BoxCollider>("Puerta");
+		door.transform.position = new Vector3(0, 0, 3);
+		robot.SendMessage("sumar");
+		robot.SendMessage("sumar");
+		Host.Step(0.1f);
+		Assert.Equal(2, robot.viewSphereRadius);
+		Assert.True(robot.puerta.animation.IsPlaying("abrir"));
+		for (int i = 0; i < 3; i++) robot.SendMessage("restar");
+		Host.Step(0.1f);
+		Assert.Equal(0, robot.viewSphereRadius);
+	}
 }
