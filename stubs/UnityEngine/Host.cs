@@ -214,9 +214,9 @@ namespace UnityEngine
 			if (o.destroyed) return;
 			o.destroyed = true;
 			var c = o as Component;
-			if (c != null) c.gameObject.components.Remove(c);
+			if ((object)c != null) c.gameObject.components.Remove(c);
 			var g = o as GameObject;
-			if (g == null) return;
+			if ((object)g == null) return;
 			objects.Remove(g);
 			foreach (GameObject child in objects.Where(x => ReferenceEquals(x.transform.parent, g.transform)).ToArray()) Kill(child);
 			foreach (Component part in g.components) part.destroyed = true;

@@ -107,7 +107,7 @@ namespace UnityEngine
 		public string text;
 	}
 
-	/// <summary>GUI rects count y down from the top; a click counts when it lies in the rect.</summary>
+	/// <summary>GUI rects count y down from the top; a click counts for the first control whose rect holds it.</summary>
 	public static class GUI
 	{
 		public static GUISkin skin;
@@ -116,7 +116,9 @@ namespace UnityEngine
 		{
 			Host.Drawn.Add(new Drawn { kind = kind, rect = rect, text = text });
 			Vector3 m = Input.mousePosition;
-			return Input.mouseDown && rect.Contains(new Vector2(m.x, Screen.height - m.y));
+			bool hit = Input.mouseDown && rect.Contains(new Vector2(m.x, Screen.height - m.y));
+			if (hit && kind != "Label" && kind != "Box") Input.mouseDown = false; // the first control that takes the click uses it up
+			return hit;
 		}
 
 		public static bool Button(Rect position, string text) { return Draw("Button", position, text); }
