@@ -36,6 +36,9 @@ public class ventana : MonoBehaviour
 		//tiempo que se espera hasta cerrarla
 		tiempocerrado = Time.time + timeclosewindow;
 		if (pickupSound) AudioSource.PlayClipAtPoint(pickupSound, myTransform.position, 0.75f);
+	}
+	public virtual void Update()
+	{
 		if (Time.time <= tiempocerrado) { } else
 		{
 			if (abierto)
