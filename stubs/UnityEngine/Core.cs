@@ -56,7 +56,6 @@ namespace UnityEngine
 		public Transform transform { get { return (Transform)components[0]; } }
 
 		public bool active { get { return activeSelf; } set { activeSelf = value; } }
-		public void SetActive(bool value) { activeSelf = value; }
 		public bool activeInHierarchy
 		{
 			get { return activeSelf && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
@@ -176,16 +175,10 @@ namespace UnityEngine
 
 	public class Transform : Component
 	{
-		Transform parentTransform;
+		public Transform parent;
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
 		public Vector3 localScale = Vector3.one;
-
-		public Transform parent
-		{
-			get { return parentTransform; }
-			set { parentTransform = value; }
-		}
 
 		public Vector3 eulerAngles
 		{
