@@ -119,25 +119,32 @@ public class PlayerUiTests : SceneTest
 		}
 	}
 
+	handscontrol Hands(FPSPlayer fps)
+	{
+		var batt = Add<duracionbateria>("playerCam");
+		batt.luz = Go("linterna");
+		batt.barra1 = batt.barra2 = batt.barra3 = batt.barra4 = batt.barra5 = Button(0.9f);
+		var h = Add<handscontrol>("manos");
+		h.playerCam = batt.gameObject;
+		h.playerObj = fps.gameObject;
+		h.luz = batt.luz.AddComponent<Light>();
+		h.batt = batt;
+		h.activa = false;
+		h.camara = Button(0.1f);
+		h.rechard = Button(0.3f);
+		Host.Step(0.1f);
+		return h;
+	}
+
 	// V15: a camara tap turns light and drain on; rechard sends Pila1Player, turns the light off, refills tiempo later.
 	[Fact]
 	public void FlashlightTapAndRecharge()
 	{
 		var fps = Add<FPSPlayer>("player");
 		fps.contador = 1;
-		var light = Add<Light>("linterna");
-		var batt = Add<duracionbateria>("playerCam");
-		batt.luz = light.gameObject;
-		batt.barra1 = batt.barra2 = batt.barra3 = batt.barra4 = batt.barra5 = Button(0.9f);
-		var h = Add<handscontrol>("manos");
-		h.playerCam = batt.gameObject;
-		h.playerObj = fps.gameObject;
-		h.luz = light;
-		h.batt = batt;
-		h.activa = false;
-		h.camara = Button(0.1f);
-		h.rechard = Button(0.3f);
-		Host.Step(0.1f);
+		handscontrol h = Hands(fps);
+		Light light = h.luz;
+		duracionbateria batt = h.batt;
 		Assert.False(light.enabled || batt.enabled);
 		Tap(h.camara);
 		Assert.True(light.enabled && batt.enabled);
@@ -159,19 +166,9 @@ public class PlayerUiTests : SceneTest
 	public void RechargeNeedsBatteryAndTapTurnsOff()
 	{
 		var fps = Add<FPSPlayer>("player");
-		var light = Add<Light>("linterna");
-		var batt = Add<duracionbateria>("playerCam");
-		batt.luz = light.gameObject;
-		batt.barra1 = batt.barra2 = batt.barra3 = batt.barra4 = batt.barra5 = Button(0.9f);
-		var h = Add<handscontrol>("manos");
-		h.playerCam = batt.gameObject;
-		h.playerObj = fps.gameObject;
-		h.luz = light;
-		h.batt = batt;
-		h.activa = false;
-		h.camara = Button(0.1f);
-		h.rechard = Button(0.3f);
-		Host.Step(0.1f);
+		handscontrol h = Hands(fps);
+		Light light = h.luz;
+		duracionbateria batt = h.batt;
 		Tap(h.camara);
 		Tap(h.rechard);
 		Assert.True(light.enabled);

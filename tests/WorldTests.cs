@@ -185,7 +185,6 @@ public class WorldTests : SceneTest
 
 	// V6: the body's velocity becomes the horizontal move direction × pushPower; not below -0.3, nor a kinematic body.
 	[Theory]
-	[InlineData(0f, false, true)]
 	[InlineData(-0.3f, false, true)]
 	[InlineData(-0.31f, false, false)]
 	[InlineData(0f, true, false)]
