@@ -63,11 +63,12 @@ public static class LevelSerializer
 	/// <summary>One line a save: player, name, level and time, separated by tabs.</summary>
 	public static void SaveDataToPlayerPrefs()
 	{
+		if (saved == null) return;
 		var lines = new List<string>();
-		foreach (KeyValuePair<string, List<SaveEntry>> player in saved ?? new SaveLookup())
+		foreach (KeyValuePair<string, List<SaveEntry>> player in saved)
 			foreach (SaveEntry e in player.Value)
 				lines.Add(string.Join("\t", player.Key, e.Name, e.Level, e.When.Ticks));
-		if (saved != null) PlayerPrefs.SetString(Key, string.Join("\n", lines));
+		PlayerPrefs.SetString(Key, string.Join("\n", lines));
 	}
 
 	static SaveLookup Read(string data)

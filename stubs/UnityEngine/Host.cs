@@ -118,7 +118,8 @@ namespace UnityEngine
 
 		static void Call(MonoBehaviour b, string name)
 		{
-			if (!b.destroyed && Find(b.GetType(), name) != null) Invoke(b, Find(b.GetType(), name), null);
+			MethodInfo m = Find(b.GetType(), name);
+			if (m != null && !b.destroyed) Invoke(b, m, null);
 		}
 
 		/// <summary>The script's own method of that name with at most one parameter, whatever its access.</summary>
