@@ -85,6 +85,7 @@ public class EnemyTests : SceneTest
 	}
 
 	// P17: entering the hideout lowers the first two enemies' chaseRange (int truncation) and raises the third's; leaving reverses it.
+	// A crate passing through changes nothing.
 	[Fact]
 	public void HideoutLowersAndRestoresChaseRanges()
 	{
@@ -105,6 +106,13 @@ public class EnemyTests : SceneTest
 		Assert.Equal(0, second.chaseRange);
 		Assert.Equal(49, hide.enemigo2.GetComponent<enemigo2>().chaseRange);
 		player.transform.position = new Vector3(0, 0, -100);
+		Host.Step(0.1f);
+		Assert.Equal(10, hide.Enemigo.GetComponent<enemigo2>().chaseRange);
+		Assert.Equal(9, second.chaseRange);
+		Assert.Equal(10, hide.enemigo2.GetComponent<enemigo2>().chaseRange);
+		var crate = Add<BoxCollider>("crate");
+		Host.Step(0.1f);
+		crate.transform.position = new Vector3(0, 0, -100);
 		Host.Step(0.1f);
 		Assert.Equal(10, hide.Enemigo.GetComponent<enemigo2>().chaseRange);
 		Assert.Equal(9, second.chaseRange);

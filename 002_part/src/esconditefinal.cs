@@ -17,11 +17,13 @@ public GameObject enemigo2;
 		}
 	}
 	/// <summary>
-	/// Leaving sends IncreaseChaseRange to the first two and quitared to the third. There is no tag check here.
+	/// Leaving sends IncreaseChaseRange to the first two and quitared to the third.
 	/// </summary>
-	void OnTriggerExit(){
+	void OnTriggerExit(Collider Col){
+		if(Col.gameObject.tag=="Player"){
 Enemigo.SendMessage("IncreaseChaseRange");
 	enemigo1.SendMessage("IncreaseChaseRange");
 	enemigo2.SendMessage("quitared");
+		}
 	}
 }
