@@ -319,7 +319,7 @@ public class WorldTests : SceneTest
 		Assert.True(ai == null);
 	}
 
-	// V9: a collision kills only with a "Projectile" tag or a Projectile component.
+	// V9: a collision kills only with a "Projectile" tag or a Projectile component; a rock's hit before it uses nothing up.
 	[Theory]
 	[InlineData("Projectile", false, 0)]
 	[InlineData(null, true, 0)]
@@ -328,7 +328,9 @@ public class WorldTests : SceneTest
 	{
 		var c = Go("shot", tag).AddComponent<BoxCollider>();
 		if (projectile) On<Projectile>(c);
-		Head().SendMessage("OnCollisionEnter", new Collision { collider = c });
+		HeadCollider h = Head();
+		h.SendMessage("OnCollisionEnter", new Collision { collider = Add<BoxCollider>("rock") });
+		h.SendMessage("OnCollisionEnter", new Collision { collider = c });
 		Assert.Equal(hp, ai.generalParameters.healthPoints);
 	}
 

@@ -20,9 +20,11 @@ public class HeadCollider : MonoBehaviour
 		{
 		 if (!onetimecalled)
 			{
-			onetimecalled = true;
 		 	if (projectile.gameObject.tag == "Projectile" || projectile.gameObject.GetComponent<Projectile>())
+			{
+			onetimecalled = true;
 			SendMessageUpwards("GoDeath");
+			}
 		    }
 		}
 		
