@@ -228,7 +228,8 @@ public class PlayerUiTests : SceneTest
 		Assert.True(s.luz.active && s.fantasma.active);
 	}
 
-	// V18: looking at a "Usable" collider shows the button; a touch sends PickUpItem and ActivateObject upwards.
+	// V18: looking at a "Usable" collider shows the button; a touch sends PickUpItem and ActivateObject upwards,
+	// once a tap: the door stays open while the finger is held.
 	[Fact]
 	public void UseButtonSendsPickUpUpwards()
 	{
@@ -245,6 +246,7 @@ public class PlayerUiTests : SceneTest
 		Host.Step(0.1f);
 		Assert.True(m.buton.active);
 		Tap(m.buton);
+		Tap(m.buton, TouchPhase.Stationary);
 		Assert.True(p.puerta.animation.IsPlaying("abrir"));
 	}
 

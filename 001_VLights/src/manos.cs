@@ -28,10 +28,9 @@ public class manos : MonoBehaviour {
             {
                 buton.active = true;
 
-                // Touch phase is not checked, so a held finger resends both messages every frame.
                 for (int i = 0; i < Input.touchCount; i++)
                 {
-                    if (buton.HitTest(Input.GetTouch(i).position))
+                    if (Input.GetTouch(i).phase == TouchPhase.Began && buton.HitTest(Input.GetTouch(i).position))
                     {
                         hit.collider.SendMessageUpwards("PickUpItem", SendMessageOptions.DontRequireReceiver);
                         hit.collider.SendMessageUpwards("ActivateObject", SendMessageOptions.DontRequireReceiver);
