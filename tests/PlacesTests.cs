@@ -284,7 +284,7 @@ public class PlacesTests : SceneTest
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 	}
 
-	// P10: OnPreCull sets CalculateObliqueMatrix's projection for the plane below; points of the plane land on the near plane.
+	// P10: the engine's OnPreCull sets CalculateObliqueMatrix's projection for the plane below; points of the plane land on the near plane.
 	[Fact]
 	public void PreCullSetsObliqueProjection()
 	{
@@ -293,7 +293,7 @@ public class PlacesTests : SceneTest
 		var o = cam.gameObject.AddComponent<ObliqueNear>();
 		(o.plane = Go("plane").transform).position = new Vector3(0, 0, 5);
 		Matrix4x4 e = o.CalculateObliqueMatrix(cam.projectionMatrix, new Vector4(0, -1, 0, -2));
-		cam.SendMessage("OnPreCull");
+		Host.Step(0.1f);
 		Matrix4x4 m = cam.projectionMatrix;
 		for (int i = 0; i < 16; i++) Assert.Equal(e[i], m[i], 4);
 		Assert.Equal(-1, m.MultiplyPoint(new Vector3(3, -2, -8)).z, 4);

@@ -99,6 +99,11 @@ namespace UnityEngine
 			}
 			Triggers();
 			RunDue();
+			foreach (MonoBehaviour b in Behaviours())
+			{
+				Camera cam = b.GetComponent<Camera>();
+				if (Runs(b) && b.started && cam && cam.enabled) Call(b, "OnPreCull");
+			}
 			Drawn.Clear();
 			foreach (MonoBehaviour b in Behaviours())
 				if (Runs(b) && b.started) Call(b, "OnGUI");
