@@ -153,7 +153,7 @@ public class AIRobot : MonoBehaviour {
 				speed = 2;
 				//set agent speed to AI controller speed for waypointgs
 				nav.speed = speed;
-				SendMessage("SetSpeed", 2);
+				SendMessage("SetSpeed", 2f);
 				//set nave to navigat to waypojnt
 				nav.destination = activeWaypoint.transform.position;
 				
@@ -180,7 +180,7 @@ public class AIRobot : MonoBehaviour {
 			if(speed > 0)
 			{
 				speed = 0;
-				SendMessage("SetSpeed", 0);
+				SendMessage("SetSpeed", 0f);
 				
 				//get time for guard so we can 'timeout' the AI
 				//and return to patrol
@@ -194,7 +194,7 @@ public class AIRobot : MonoBehaviour {
 				speed = 2;
 				// The speed field is set to 2 while the animation is sent 1. nav.speed is applied
 				// on the next Patrol frame.
-				SendMessage("SetSpeed", 1);
+				SendMessage("SetSpeed", 1f);
 				//move to next waypoint
 				activeWaypoint = activeWaypoint.CalculateTargetPosition(transform.position, dontComeCloserRange);
 			}
@@ -227,7 +227,7 @@ public class AIRobot : MonoBehaviour {
 					
 					speed = 4;
 					nav.speed = speed;
-					SendMessage("SetSpeed", 4);
+					SendMessage("SetSpeed", 4f);
 				}
 				
 			}			
@@ -274,7 +274,7 @@ public class AIRobot : MonoBehaviour {
 			
 			speed = 4;
 			nav.speed = speed;
-			SendMessage("SetSpeed", 4);
+			SendMessage("SetSpeed", 4f);
 
 		}
 		else 
@@ -297,7 +297,7 @@ public class AIRobot : MonoBehaviour {
 			nav.Stop();
 			//no movement
 			speed = 0;
-			SendMessage("SetSpeed", 0);
+			SendMessage("SetSpeed", 0f);
 			nav.speed = speed;
 	
 		}			

@@ -148,7 +148,7 @@ public class enemigo2 : MonoBehaviour {
 				{
 					speed = 0;
 					nav.Stop();
-					SendMessage("SetSpeed", 0);
+					SendMessage("SetSpeed", 0f);
 					
 					//get time for guard so we can 'timeout' the AI
 					//and return to patrol
@@ -187,7 +187,7 @@ public class enemigo2 : MonoBehaviour {
 				{
 					Debug.Log("Back to Patrol.");
 					speed = 2;
-					SendMessage("SetSpeed", 2);
+					SendMessage("SetSpeed", 2f);
 					state = AIState.Patrol;
 				}
 				//continue chasing... from current location
@@ -248,7 +248,7 @@ public class enemigo2 : MonoBehaviour {
 				nav.destination = target.position;
 				
 				//Send message to animations
-				SendMessage("SetSpeed", 3);
+				SendMessage("SetSpeed", 3f);
 				
 			}
 			
@@ -262,7 +262,7 @@ public class enemigo2 : MonoBehaviour {
 				sonido.active = false;
 				sonido2.active = true;
 				speed=2;
-				SendMessage("SetSpeed", 2);
+				SendMessage("SetSpeed", 2f);
 				
 				state = AIState.Patrol;
 				return;

@@ -146,7 +146,7 @@ namespace UnityEngine
 			if (ps.Length == 1)
 			{
 				Type pt = ps[0].ParameterType;
-				if (value != null && !pt.IsInstanceOfType(value) && value is IConvertible) value = Convert.ChangeType(value, pt);
+				if (value != null && !pt.IsInstanceOfType(value)) { Debug.LogError("Failed to call function " + m.Name + " of class " + b.GetType().Name); return null; }
 				if (value == null && pt.IsValueType) value = Activator.CreateInstance(pt);
 				args = new[] { value };
 			}
