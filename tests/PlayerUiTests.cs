@@ -136,7 +136,7 @@ public class PlayerUiTests : SceneTest
 		return h;
 	}
 
-	// V15: a camara tap turns light and drain on; rechard sends Pila1Player, turns the light off, refills tiempo later.
+	// V15: a camara tap turns light and drain on; rechard sends Pila1Player, turns both off, refills tiempo later.
 	[Fact]
 	public void FlashlightTapAndRecharge()
 	{
@@ -150,15 +150,16 @@ public class PlayerUiTests : SceneTest
 		Assert.True(light.enabled && batt.enabled);
 		Run(2, 1);
 		Tap(h.rechard);
-		Assert.False(light.enabled);
+		Assert.False(light.enabled || batt.enabled);
 		Assert.Equal(0, fps.contador);
 		Assert.Equal(99, fps.hitPoints);
+		float left = batt.bateria;
 		Run(5.5f, 0.5f);
-		Assert.True(batt.bateria < 95);
+		Assert.Equal(left, batt.bateria);
 		Run(1, 0.5f);
-		Assert.True(batt.bateria > 99);
+		Assert.Equal(100, batt.bateria);
 		Tap(h.camara);
-		Assert.True(light.enabled);
+		Assert.True(light.enabled && batt.enabled);
 	}
 
 	// V15: with contador 0 rechard does nothing; a second camara tap turns light and drain off.

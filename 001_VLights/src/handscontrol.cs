@@ -64,9 +64,10 @@ public class handscontrol : MonoBehaviour {
                     AudioSource.PlayClipAtPoint(recargasound, myTransform.position);
                     playerLink.SendMessage("Pila1Player", healthToAdd, SendMessageOptions.DontRequireReceiver);
                     Invoke("recargar", tiempo);
-                    // The light stays off while recharging, and activa is false, so the next
-                    // camara tap turns it on again.
+                    // The light and drain stay off while recharging, and activa is false, so the
+                    // next camara tap turns them on again.
                     luz.enabled = false;
+                    batt.enabled = false;
                    activa = false;
                 }
             }
