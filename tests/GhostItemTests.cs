@@ -381,7 +381,7 @@ public class GhostItemTests : SceneTest
 		Assert.True(re && c4 && ta && bo.gameObject);
 	}
 
-	// P16: a stationary touch on "cajon" and a touch ending on "Puerta" alternate their clips, each only in its phase.
+	// P16: a stationary touch on "cajon" (once while held) and a touch ending on "Puerta" alternate their clips, each only in its phase.
 	[Fact]
 	public void TapsToggleClips()
 	{
@@ -398,6 +398,7 @@ public class GhostItemTests : SceneTest
 		Touch(640, TouchPhase.Stationary);
 		Touch(890, TouchPhase.Ended);
 		Assert.True(a.IsPlaying("boxOpen") && b.IsPlaying("abrir"));
+		Touch(640, TouchPhase.Stationary);
 		Touch(640, TouchPhase.Stationary);
 		Touch(890, TouchPhase.Ended);
 		Assert.True(a.IsPlaying("boxClose") && b.IsPlaying("cerrar"));

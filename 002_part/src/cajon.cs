@@ -15,6 +15,7 @@ public class cajon : MonoBehaviour
 
 	//Define other objects
 	public Transform myTransform; //Stored transform component of attached game object
+	private bool tocando; //The still touch has toggled already; cleared once it moves or lifts
 	public cajon()
 	{
 		this.animAbrir = "boxOpen";
@@ -27,6 +28,7 @@ public class cajon : MonoBehaviour
 	}
 	public virtual void Update()
 	{
+		if (Input.touchCount == 0 || Input.GetTouch(0).phase != TouchPhase.Stationary) tocando = false;
 		//we need to make sure we're acutaly touching the screen
 		if (Input.touchCount > 0)
 		{
@@ -38,8 +40,9 @@ public class cajon : MonoBehaviour
 				ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
 				if (Physics.Raycast(ray, out hit))
 				{
-					if (hit.transform.name == "cajon")
+					if (hit.transform.name == "cajon" && !tocando)
 					{
+						tocando = true;
 						if (this.puerta)
 						{
 							this.puerta = false;
