@@ -136,7 +136,7 @@ public class GhostItemTests : SceneTest
 		Assert.Empty(Host.Log);
 	}
 
-	// P12: after tiempo destruir removes its ghost, destruir1-3 hide theirs and 2-3 send aumentar (suma, poner), d shows fade; susto, susto1 set the scream speed.
+	// P12: after tiempo destruir removes its ghost, destruir1-3 hide theirs and 2-3 send aumentar (suma, poner) once, d shows fade; susto, susto1 set the scream speed.
 	[Fact]
 	public void TimedGhostScripts()
 	{
@@ -189,6 +189,10 @@ public class GhostItemTests : SceneTest
 		Assert.Equal(1, ev.prueba);
 		Assert.Equal(200, b.bateria);
 		Assert.False(a2.enabled || a3.enabled);
+		Run(1);
+		Assert.Equal(65, t2.tiempo);
+		Assert.Equal(1, ev.prueba);
+		Assert.Equal(200, b.bateria);
 		Assert.Empty(Host.Log);
 	}
 

@@ -9,7 +9,7 @@ public GameObject ener;
 	
 	// Update is called once per frame
 	void Update () {
-		 Invoke ("time", tiempo);
+		 if (!IsInvoking ("time")) Invoke ("time", tiempo);
 		}
 	/// <summary>
 	/// Hides the ghost, sends aumentar and a battery refill, then stops updating.

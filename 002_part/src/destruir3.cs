@@ -8,7 +8,7 @@ public GameObject cam;
 	
 	// Update is called once per frame
 	void Update () {
-		 Invoke ("time", tiempo);
+		 if (!IsInvoking ("time")) Invoke ("time", tiempo);
 		}
 	/// <summary>
 	/// Hides the ghost and sends aumentar then poner to cam.

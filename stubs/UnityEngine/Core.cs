@@ -151,6 +151,11 @@ namespace UnityEngine
 			Host.invokes.Add(new Host.Pending { owner = this, method = methodName, due = Time.time + time });
 		}
 
+		public bool IsInvoking(string methodName)
+		{
+			return Host.invokes.Exists(p => p.owner == this && p.method == methodName);
+		}
+
 		public Coroutine StartCoroutine(string methodName)
 		{
 			return StartCoroutine((IEnumerator)Host.Find(GetType(), methodName).Invoke(this, null));
