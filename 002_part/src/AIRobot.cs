@@ -130,7 +130,7 @@ public class AIRobot : MonoBehaviour {
                 AudioSource.PlayClipAtPoint(pickupSound, myTransform.position, 0.75f);
 			}
 			
-		float distance = (target.position - myTransform.position).magnitude;
+		float distance = target ? (target.position - myTransform.position).magnitude : float.PositiveInfinity;
         // Entering the radius schedules screamer after tiempo seconds. The radius drops to 0, so
         // this can't fire again unless sumar raises it. mirar is true only on frames that pass
         // this check.

@@ -15,7 +15,7 @@ public class aparece : MonoBehaviour
 	public aparece ()
 	{
 		velocidadFade = 0.1f;
-		alph = 1f;
+		alph = 0f;
 		R = 1f;
 		B = 1f;
 		Y = 1f;

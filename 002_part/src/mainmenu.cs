@@ -83,7 +83,7 @@ public class mainmenu  : MonoBehaviour
 			{
 			p=false;
 			optons=false;
-			GUI.Label (new Rect ((Screen.width-300)/2,(Screen.height-400)/2, 300, 100),quality,Textz);
+			GUI.Label (new Rect ((Screen.width-300)/2,(Screen.height-400)/2, 300, 100),carga,Textz);
 			GUILayout.BeginArea(new Rect((Screen.width - 500)/2, (Screen.height - 400)/2, 700, 350));
 			GUILayout.BeginVertical();
 			// Lists only the saves stored under the current PlayerName.

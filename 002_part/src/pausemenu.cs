@@ -107,7 +107,7 @@ public class pausemenu : MonoBehaviour
 				pauseEnabled = true;
 				AudioListener.volume = 0f;
 				Time.timeScale = 0f;
-				Screen.showCursor = false;
+				Screen.showCursor = true;
 			}
 			level = true;
 		}
