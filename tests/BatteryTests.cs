@@ -16,7 +16,7 @@ public class BatteryTests : SceneTest
 		return d;
 	}
 
-	// V14: a unit a second; the bars go under 80, 60, 40 and 20, the last turns red, under 0 all stops.
+	// A unit a second; the bars go under 80, 60, 40 and 20, the last turns red, under 0 all stops.
 	[Fact]
 	public void DrainHidesBarsThenLightAndStops()
 	{
@@ -37,7 +37,7 @@ public class BatteryTests : SceneTest
 		Assert.Equal(-1, d.bateria, 3);
 	}
 
-	// V14: "s" regenerates; only above 99.5 do the bars, the white colour and the light come back.
+	// "s" regenerates; only above 99.5 do the bars, the white colour and the light come back.
 	[Fact]
 	public void KeySRegeneratesAndRestoresBars()
 	{

@@ -33,7 +33,7 @@ public class EnemyTests : SceneTest
 		return e;
 	}
 
-	// P3: within chaseRange it attacks, damaging the player at most every attackRepeatTime; out of range it patrols.
+	// Within chaseRange it attacks, damaging the player at most every attackRepeatTime; out of range it patrols.
 	[Fact]
 	public void AttacksAtItsRateThenGivesUpOutOfRange()
 	{
@@ -54,7 +54,7 @@ public class EnemyTests : SceneTest
 		Assert.True(e.sonido2.active);
 	}
 
-	// P3: patrol to the waypoint, guard GuardTime with the idle clip, then the next waypoint.
+	// Patrol to the waypoint, guard GuardTime with the idle clip, then the next waypoint.
 	[Fact]
 	public void PatrolsGuardsThenTakesNextWaypoint()
 	{
@@ -68,7 +68,7 @@ public class EnemyTests : SceneTest
 		Assert.Equal(20, e.activeWaypoint.transform.position.z);
 	}
 
-	// P3: StopChasing holds the chase off until hide2 comes time seconds later.
+	// StopChasing holds the chase off until hide2 comes time seconds later.
 	[Fact]
 	public void StopChasingPausesUntilHide2()
 	{
@@ -84,7 +84,7 @@ public class EnemyTests : SceneTest
 		Assert.True(player.hitPoints < 100);
 	}
 
-	// P17: entering the hideout lowers the first two enemies' chaseRange (int truncation) and raises the third's; leaving reverses it.
+	// Entering the hideout lowers the first two enemies' chaseRange (int truncation) and raises the third's; leaving reverses it.
 	// A crate passing through changes nothing.
 	[Fact]
 	public void HideoutLowersAndRestoresChaseRanges()

@@ -52,7 +52,7 @@ public class GhostItemTests : SceneTest
 		Tap(av.boton, TouchPhase.Ended);
 	}
 
-	// P11: the timed loaders load PlantaBaja and menu, palanca3's pickup SegundoNivel, next1's tap Loading; next and luz switch.
+	// The timed loaders load PlantaBaja and menu, palanca3's pickup SegundoNivel, next1's tap Loading; next and luz switch.
 	[Fact]
 	public void LoadsScenesAndSwitches()
 	{
@@ -86,7 +86,7 @@ public class GhostItemTests : SceneTest
 		Assert.Same(on, b3.texture);
 	}
 
-	// P12: a "fantasma" in the zone sends activar and active, sounds, arms the button and drains the timer; any touch works muerte.
+	// A "fantasma" in the zone sends activar and active, sounds, arms the button and drains the timer; any touch works muerte.
 	[Fact]
 	public void GhostInZoneArmsButtonAndDrainsTimer()
 	{
@@ -136,7 +136,7 @@ public class GhostItemTests : SceneTest
 		Assert.Empty(Host.Log);
 	}
 
-	// P12: after tiempo destruir removes its ghost, destruir1-3 hide theirs and 2-3 send aumentar (suma, poner) once, d shows fade; susto, susto1 set the scream speed.
+	// After tiempo destruir removes its ghost, destruir1-3 hide theirs and 2-3 send aumentar (suma, poner) once, d shows fade; susto, susto1 set the scream speed.
 	[Fact]
 	public void TimedGhostScripts()
 	{
@@ -196,7 +196,7 @@ public class GhostItemTests : SceneTest
 		Assert.Empty(Host.Log);
 	}
 
-	// P12: activar fades desapare in, then out until it stops; aparece fades in by itself and stops at full.
+	// activar fades desapare in, then out until it stops; aparece fades in by itself and stops at full.
 	[Fact]
 	public void GhostFades()
 	{
@@ -220,7 +220,7 @@ public class GhostItemTests : SceneTest
 		Assert.Equal(1, ap.alph);
 	}
 
-	// P12: timeghost caps aumentar at 100; at 0 no ghost, under 0 it appears.
+	// timeghost caps aumentar at 100; at 0 no ghost, under 0 it appears.
 	[Fact]
 	public void GhostTimerCapsAndShowsGhost()
 	{
@@ -237,7 +237,7 @@ public class GhostItemTests : SceneTest
 		Shown(true, t.fantasma);
 	}
 
-	// P13: each frame active, autoS, cubo, caminar, animacion act and the carta scripts delete; joy, grito, sonidos after tiempo; separa* on the Player.
+	// Each frame active, autoS, cubo, caminar, animacion act and the carta scripts delete; joy, grito, sonidos after tiempo; separa* on the Player.
 	[Fact]
 	public void PerFrameSwitches()
 	{
@@ -297,7 +297,7 @@ public class GhostItemTests : SceneTest
 		Gone(sp2.gameObject);
 	}
 
-	// P14: a tap on the button switches to the map view with the drain on, another back to walking.
+	// A tap on the button switches to the map view with the drain on, another back to walking.
 	[Fact]
 	public void TapSwitchesMapView()
 	{
@@ -311,7 +311,7 @@ public class GhostItemTests : SceneTest
 		Assert.False(av.Map.active || av.luz.active || bp.enabled);
 	}
 
-	// P14: the drain hides the bars under 80/60/40/20, the last red; under 0 the map goes and the main camera is back.
+	// The drain hides the bars under 80/60/40/20, the last red; under 0 the map goes and the main camera is back.
 	[Fact]
 	public void DrainEndsMapView()
 	{
@@ -332,7 +332,7 @@ public class GhostItemTests : SceneTest
 		Gone(av.Map);
 	}
 
-	// P14: suma refills only up to 100, and above 99.5 the bars come back white.
+	// suma refills only up to 100, and above 99.5 the bars come back white.
 	[Fact]
 	public void SumaRefillsToCap()
 	{
@@ -345,7 +345,7 @@ public class GhostItemTests : SceneTest
 		Assert.Equal(Color.white, bars[0].color);
 	}
 
-	// P15: PickUpItem plays clips, drops with gravity, shows what lay inside, swaps doors and removes what is used up.
+	// PickUpItem plays clips, drops with gravity, shows what lay inside, swaps doors and removes what is used up.
 	[Fact]
 	public void PickUpItems()
 	{
@@ -385,7 +385,7 @@ public class GhostItemTests : SceneTest
 		Assert.True(re && c4 && ta && bo.gameObject);
 	}
 
-	// P16: a stationary touch on "cajon" (once while held) and a touch ending on "Puerta" alternate their clips, each only in its phase.
+	// A stationary touch on "cajon" (once while held) and a touch ending on "Puerta" alternate their clips, each only in its phase.
 	[Fact]
 	public void TapsToggleClips()
 	{

@@ -39,7 +39,7 @@ public class MenuSaveTests : SceneTest
 		Host.Step(0.1f);
 	}
 
-	// P18: entering adds aumentar to vida; leaving stores vida and otro's position; guardar reads them.
+	// Entering adds aumentar to vida; leaving stores vida and otro's position; guardar reads them.
 	[Fact]
 	public void PuntosStoresOnExitGuardarReads()
 	{
@@ -57,7 +57,7 @@ public class MenuSaveTests : SceneTest
 		Assert.Contains("Cargo!!", Host.Log);
 	}
 
-	// P19: the save point pauses the game; SAVE saves once; resume restores time and volume, turns left and joy on.
+	// The save point pauses the game; SAVE saves once; resume restores time and volume, turns left and joy on.
 	[Fact]
 	public void SavePointSavesOnceThenResumes()
 	{
@@ -89,7 +89,7 @@ public class MenuSaveTests : SceneTest
 		Assert.False(s.enabled);
 	}
 
-	// P20: a tap ending on linterna or linterna1 toggles light, texture and the ghost's radius (linterna1 also the drain); linternaEscri lights while held.
+	// A tap ending on linterna or linterna1 toggles light, texture and the ghost's radius (linterna1 also the drain); linternaEscri lights while held.
 	[Fact]
 	public void FlashlightButtonsToggleAndHold()
 	{
@@ -130,7 +130,7 @@ public class MenuSaveTests : SceneTest
 		Assert.False(c.luz.enabled);
 	}
 
-	// P21: the Player entering nivel1 hands over to the cutscene camera; the ghost after tiempo, the trigger gone after time.
+	// The Player entering nivel1 hands over to the cutscene camera; the ghost after tiempo, the trigger gone after time.
 	[Fact]
 	public void CutsceneTriggerHandsOver()
 	{
@@ -159,7 +159,7 @@ public class MenuSaveTests : SceneTest
 		Assert.True(t == null);
 	}
 
-	// P22: NEW GAME clears every save and loads intro.
+	// NEW GAME clears every save and loads intro.
 	[Fact]
 	public void NewGameClearsSavesAndLoadsIntro()
 	{
@@ -171,7 +171,7 @@ public class MenuSaveTests : SceneTest
 		Assert.Equal("intro", Application.loadedLevelName);
 	}
 
-	// P22: Cargar lists only the player's saves; a click loads that save's level; BACK returns.
+	// Cargar lists only the player's saves; a click loads that save's level; BACK returns.
 	[Fact]
 	public void CargarListsPlayersSavesAndLoadsChosen()
 	{
@@ -194,7 +194,7 @@ public class MenuSaveTests : SceneTest
 		Assert.True(Drawn("NEW GAME"));
 	}
 
-	// P22: opening on options; AUDIO's slider sets the volume, VIDEO's buttons the quality, BACK steps back; OPTIONS, QUIT.
+	// Opening on options; AUDIO's slider sets the volume, VIDEO's buttons the quality, BACK steps back; OPTIONS, QUIT.
 	[Fact]
 	public void OptionsAudioVideoBackQuit()
 	{
@@ -217,7 +217,7 @@ public class MenuSaveTests : SceneTest
 		Assert.True(Host.QuitAsked);
 	}
 
-	// P22: ChangeLanguage "esp" and "eng" rename the buttons; another value leaves them.
+	// ChangeLanguage "esp" and "eng" rename the buttons; another value leaves them.
 	[Fact]
 	public void ChangeLanguageRenamesButtons()
 	{
@@ -233,7 +233,7 @@ public class MenuSaveTests : SceneTest
 		Assert.True(Drawn("New Game"));
 	}
 
-	// P23: Escape pauses and shows Return Menu and Resume; Resume unpauses; Return Menu loads menu and unpauses.
+	// Escape pauses and shows Return Menu and Resume; Resume unpauses; Return Menu loads menu and unpauses.
 	[Fact]
 	public void EscapePausesResumeAndReturnMenu()
 	{
@@ -256,7 +256,7 @@ public class MenuSaveTests : SceneTest
 		Assert.Equal("menu", Application.loadedLevelName);
 	}
 
-	// P24: mensaje shows on entry and goes after twice tiempo; mensajedeluz shows at once until timepo; palanca2 shows tiempo after PickUpItem.
+	// mensaje shows on entry and goes after twice tiempo; mensajedeluz shows at once until timepo; palanca2 shows tiempo after PickUpItem.
 	[Fact]
 	public void MessagesShowForTheirTime()
 	{
@@ -284,7 +284,7 @@ public class MenuSaveTests : SceneTest
 		Assert.True(a == null);
 	}
 
-	// P24: traductor shows while its ray hits "Msm"; recolectapru counts evidence and at 3 shows cubo and the message.
+	// traductor shows while its ray hits "Msm"; recolectapru counts evidence and at 3 shows cubo and the message.
 	[Fact]
 	public void TranslatorAndEvidence()
 	{
@@ -308,7 +308,7 @@ public class MenuSaveTests : SceneTest
 		Assert.True(Drawn("R") && r.cubo.active);
 	}
 
-	// P25: hora falls; both clocks step at 85, 50, 25 and 0; at 0 the ghosts go, button and sounds show; timelevel2 also camera, rotar, removes cambiar and camap.
+	// hora falls; both clocks step at 85, 50, 25 and 0; at 0 the ghosts go, button and sounds show; timelevel2 also camera, rotar, removes cambiar and camap.
 	[Fact]
 	public void ClockStepsThenGhostsGo()
 	{

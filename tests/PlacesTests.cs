@@ -18,7 +18,7 @@ public class PlacesTests : SceneTest
 		Host.Step(0.1f);
 	}
 
-	// P1: run above minimumRunSpeed, walk above 0 (4 is not above 4), else idle.
+	// Run above minimumRunSpeed, walk above 0 (4 is not above 4), else idle.
 	[Fact]
 	public void SetSpeedPicksRunWalkOrIdle()
 	{
@@ -32,7 +32,7 @@ public class PlacesTests : SceneTest
 		}
 	}
 
-	// P4: a touch on next removes the menu, turns the player on and sends the place; posicion holds the player there.
+	// A touch on next removes the menu, turns the player on and sends the place; posicion holds the player there.
 	[Theory]
 	[InlineData(typeof(ArturoCheckpointTouch), typeof(posicion1))]
 	[InlineData(typeof(ClearSaveTouch), typeof(posicion))]
@@ -67,7 +67,7 @@ public class PlacesTests : SceneTest
 		Assert.Equal(held, player.transform.position);
 	}
 
-	// P4: "y" counts as Carlos; a second one makes nivel 2 and lets the player go.
+	// "y" counts as Carlos; a second one makes nivel 2 and lets the player go.
 	[Fact]
 	public void KeyYCountsAsCarlos()
 	{
@@ -82,7 +82,7 @@ public class PlacesTests : SceneTest
 		Assert.Equal(Vector3.zero, t.position);
 	}
 
-	// P5: RunWind's button on a Window sends PickUpItem, ventana closes and opens after timeclosewindow; ventana1 likewise on a touch; BackWindR's tap and BackWindR1's "s" send PickUpItem.
+	// RunWind's button on a Window sends PickUpItem, ventana closes and opens after timeclosewindow; ventana1 likewise on a touch; BackWindR's tap and BackWindR1's "s" send PickUpItem.
 	[Fact]
 	public void WindowButtonsCloseWindowsThatReopen()
 	{
@@ -143,7 +143,7 @@ public class PlacesTests : SceneTest
 		Assert.True(v.anim.animation.IsPlaying("ventanaOpen"));
 	}
 
-	// P5: WindR's tap leaves the window; cerrar closes on touch began, opens on ended; actBAck's entry shows Back, portal and flashlight and adds ghost time.
+	// WindR's tap leaves the window; cerrar closes on touch began, opens on ended; actBAck's entry shows Back, portal and flashlight and adds ghost time.
 	[Fact]
 	public void LeaveCloseAndBackControls()
 	{
@@ -204,7 +204,7 @@ public class PlacesTests : SceneTest
 		return s;
 	}
 
-	// P6: near the button and looking at it, a click on "puerta" alternates abrir and cerrar.
+	// Near the button and looking at it, a click on "puerta" alternates abrir and cerrar.
 	[Fact]
 	public void ClickOnPuertaAlternatesDoorClips()
 	{
@@ -217,7 +217,7 @@ public class PlacesTests : SceneTest
 		Assert.True(door.IsPlaying("abrir"));
 	}
 
-	// P6: no clip while looking away from the button, nor with the player beyond distToOpen.
+	// No clip while looking away from the button, nor with the player beyond distToOpen.
 	[Fact]
 	public void DoorSwitchNeedsLookAndDistance()
 	{
@@ -230,7 +230,7 @@ public class PlacesTests : SceneTest
 		Assert.False(s.doorObj.animation.isPlaying);
 	}
 
-	// P7: the position follows the target; the forward too only with faceForward.
+	// The position follows the target; the forward too only with faceForward.
 	[Fact]
 	public void FollowsPositionAndForwardWhenAsked()
 	{
@@ -247,7 +247,7 @@ public class PlacesTests : SceneTest
 		Assert.Equal(new Vector3(0, 0, 1), b.transform.forward);
 	}
 
-	// P8: the light is on while Random.value is at most flickerValue: always at 1, never at 0.
+	// The light is on while Random.value is at most flickerValue: always at 1, never at 0.
 	[Fact]
 	public void LightOnOnlyWithinFlickerValue()
 	{
@@ -259,7 +259,7 @@ public class PlacesTests : SceneTest
 		Assert.True(on.enabled && !off.enabled);
 	}
 
-	// P9: Back in Menu and MenuJump loads MainMenu; their labels; MenuMain's six rows a tenth apart each load their scene.
+	// Back in Menu and MenuJump loads MainMenu; their labels; MenuMain's six rows a tenth apart each load their scene.
 	[Fact]
 	public void DemoMenusLoadTheirScenes()
 	{
@@ -284,7 +284,7 @@ public class PlacesTests : SceneTest
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 	}
 
-	// P10: the engine's OnPreCull sets CalculateObliqueMatrix's projection for the plane below; points of the plane land on the near plane.
+	// The engine's OnPreCull sets CalculateObliqueMatrix's projection for the plane below; points of the plane land on the near plane.
 	[Fact]
 	public void PreCullSetsObliqueProjection()
 	{

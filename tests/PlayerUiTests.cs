@@ -10,7 +10,7 @@ public class PlayerUiTests : SceneTest
 		return g;
 	}
 
-	// V10: the texts with their values, colours, and offsets as fractions of the screen size.
+	// The texts with their values, colours, and offsets as fractions of the screen size.
 	[Fact]
 	public void HudTextsShowValueColourAndOffset()
 	{
@@ -32,7 +32,7 @@ public class PlayerUiTests : SceneTest
 		Assert.Equal(new Vector2(320, 360), b.guiText.pixelOffset);
 	}
 
-	// V11: SubtractHealth lowers health; at 0 the layer becomes 9 and the current level loads again after respawnDelay.
+	// SubtractHealth lowers health; at 0 the layer becomes 9 and the current level loads again after respawnDelay.
 	[Fact]
 	public void HealthAtZeroMarksDeadAndReloadsLevel()
 	{
@@ -53,7 +53,7 @@ public class PlayerUiTests : SceneTest
 		Assert.Equal(2, Application.loadedLevel);
 	}
 
-	// V11: without canRespawn the player is marked dead but no level loads.
+	// Without canRespawn the player is marked dead but no level loads.
 	[Fact]
 	public void HealthAtZeroWithoutRespawnLoadsNothing()
 	{
@@ -65,7 +65,7 @@ public class PlayerUiTests : SceneTest
 		Assert.Equal(0, Host.LevelLoads);
 	}
 
-	// V12: pickups show the letter and hide player and button, carta swaps the doors; language buttons switch; atras closes.
+	// Pickups show the letter and hide player and button, carta swaps the doors; language buttons switch; atras closes.
 	[Fact]
 	public void LettersShowSwitchLanguageAndClose()
 	{
@@ -99,7 +99,7 @@ public class PlayerUiTests : SceneTest
 		Assert.False(player.active || boton.active);
 	}
 
-	// V13: each PickUpItem alternates the open and close clips, the first opening whatever the Inspector set.
+	// Each PickUpItem alternates the open and close clips, the first opening whatever the Inspector set.
 	[Fact]
 	public void DoorPickupsAlternateClips()
 	{
@@ -136,7 +136,7 @@ public class PlayerUiTests : SceneTest
 		return h;
 	}
 
-	// V15: a camara tap turns light and drain on; rechard sends Pila1Player, turns both off, refills tiempo later.
+	// A camara tap turns light and drain on; rechard sends Pila1Player, turns both off, refills tiempo later.
 	[Fact]
 	public void FlashlightTapAndRecharge()
 	{
@@ -162,7 +162,7 @@ public class PlayerUiTests : SceneTest
 		Assert.True(light.enabled && batt.enabled);
 	}
 
-	// V15: with contador 0 rechard does nothing; a second camara tap turns light and drain off.
+	// With contador 0 rechard does nothing; a second camara tap turns light and drain off.
 	[Fact]
 	public void RechargeNeedsBatteryAndTapTurnsOff()
 	{
@@ -180,7 +180,7 @@ public class PlayerUiTests : SceneTest
 		Assert.False(light.enabled || batt.enabled);
 	}
 
-	// V16: taps switch the English and Spanish objects of both pairs, each way.
+	// Taps switch the English and Spanish objects of both pairs, each way.
 	[Fact]
 	public void LanguageTapsSwitchPairs()
 	{
@@ -204,7 +204,7 @@ public class PlayerUiTests : SceneTest
 		Assert.False(i.español1.active);
 	}
 
-	// V17: linternaPickup shows message and button, enables the switch, removes msm and itself; the switch shows light and ghost.
+	// linternaPickup shows message and button, enables the switch, removes msm and itself; the switch shows light and ghost.
 	[Fact]
 	public void SwitchAndFlashlightPickups()
 	{
@@ -229,7 +229,7 @@ public class PlayerUiTests : SceneTest
 		Assert.True(s.luz.active && s.fantasma.active);
 	}
 
-	// V18: looking at a "Usable" collider shows the button; a touch sends PickUpItem and ActivateObject upwards,
+	// Looking at a "Usable" collider shows the button; a touch sends PickUpItem and ActivateObject upwards,
 	// once a tap: the door stays open while the finger is held.
 	[Fact]
 	public void UseButtonSendsPickUpUpwards()
@@ -251,7 +251,7 @@ public class PlayerUiTests : SceneTest
 		Assert.True(p.puerta.animation.IsPlaying("abrir"));
 	}
 
-	// V18: out of reach (5 + playerHeightMod) or on a collider not tagged "Usable" the button hides.
+	// Out of reach (5 + playerHeightMod) or on a collider not tagged "Usable" the button hides.
 	[Fact]
 	public void UseButtonHidesOutOfReachOrNotUsable()
 	{

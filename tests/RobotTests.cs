@@ -31,7 +31,7 @@ public class RobotTests : SceneTest
 		robot.susto.active = false;
 	}
 
-	// P2: patrols to its waypoint, guards GuardTime there, then heads for the next.
+	// Patrols to its waypoint, guards GuardTime there, then heads for the next.
 	[Fact]
 	public void PatrolsGuardsAndHeadsForNextWaypoint()
 	{
@@ -51,7 +51,7 @@ public class RobotTests : SceneTest
 		Assert.True(Vector3.Distance(robot.transform.position, second.transform.position) < 2);
 	}
 
-	// P2: the player inside the radius schedules screamer and is seen once; lost sight chases ChaseTime, then patrols.
+	// The player inside the radius schedules screamer and is seen once; lost sight chases ChaseTime, then patrols.
 	[Fact]
 	public void PlayerInRadiusScreamsThenChaseTimesOut()
 	{
@@ -72,7 +72,7 @@ public class RobotTests : SceneTest
 		Assert.Contains("Back to Patrol.", Host.Log);
 	}
 
-	// P2: sumar and restar move the radius, clamped to 0..2; a forward ray on "Puerta" plays animAbrir.
+	// sumar and restar move the radius, clamped to 0..2; a forward ray on "Puerta" plays animAbrir.
 	[Fact]
 	public void RadiusClampsAndDoorRayOpens()
 	{

@@ -15,7 +15,7 @@ public class WorldTests : SceneTest
 
 	static T On<T>(Component c) where T : Component { return c.gameObject.AddComponent<T>(); }
 
-	// V1: below maximumHitPoints PilaPlayer reaches FPSPlayer and the pickup goes (stays without removeOnUse); at the maximum nothing is given and it stays.
+	// Below maximumHitPoints PilaPlayer reaches FPSPlayer and the pickup goes (stays without removeOnUse); at the maximum nothing is given and it stays.
 	[Theory]
 	[InlineData(50, true, 60, false)]
 	[InlineData(50, false, 60, true)]
@@ -35,7 +35,7 @@ public class WorldTests : SceneTest
 		Assert.Equal(stays, b != null);
 	}
 
-	// V2: a decal goes after destructionTime, a ragdoll without Animation after lifeTime.
+	// A decal goes after destructionTime, a ragdoll without Animation after lifeTime.
 	[Fact]
 	public void DecalAndRagdollGoAfterTheirTime()
 	{
@@ -52,7 +52,7 @@ public class WorldTests : SceneTest
 		Assert.True(r == null);
 	}
 
-	// V2: a ragdoll with an Animation stays while it plays, then goes lifeTime after it stops.
+	// A ragdoll with an Animation stays while it plays, then goes lifeTime after it stops.
 	[Fact]
 	public void RagdollWaitsForAnimationToStop()
 	{
@@ -67,7 +67,7 @@ public class WorldTests : SceneTest
 		Assert.True(a == null);
 	}
 
-	// V3: a Detectable entering the zone is cleared, leaving sets it again.
+	// A Detectable entering the zone is cleared, leaving sets it again.
 	[Fact]
 	public void ShadowZoneHidesDetectableInside()
 	{
@@ -87,7 +87,7 @@ public class WorldTests : SceneTest
 		Assert.True(d.detectable);
 	}
 
-	// V3: an AdvancedAiEnemy or AdvancedAiNpcAggressive entering makes its mainTarget detectable.
+	// An AdvancedAiEnemy or AdvancedAiNpcAggressive entering makes its mainTarget detectable.
 	[Theory]
 	[InlineData(false)]
 	[InlineData(true)]
@@ -105,7 +105,7 @@ public class WorldTests : SceneTest
 		Assert.True(t.detectable);
 	}
 
-	// V4: the Player inside is pulled up each step and climbs; leaving clears it and turns the trigger off; any entry into the activator turns it on.
+	// The Player inside is pulled up each step and climbs; leaving clears it and turns the trigger off; any entry into the activator turns it on.
 	[Fact]
 	public void EdgeClimbPullsPlayerUp()
 	{
@@ -140,7 +140,7 @@ public class WorldTests : SceneTest
 		Assert.True(edge.enabled);
 	}
 
-	// V4: a collider not tagged Player gets no pull and leaving leaves the trigger on.
+	// A collider not tagged Player gets no pull and leaving leaves the trigger on.
 	[Fact]
 	public void EdgeClimbIgnoresOthers()
 	{
@@ -157,7 +157,7 @@ public class WorldTests : SceneTest
 		Assert.True(edge.enabled);
 	}
 
-	// V5: "N.NN FPS" each updateInterval, red under 10, yellow under 30, else green; OnGUI draws the hint.
+	// "N.NN FPS" each updateInterval, red under 10, yellow under 30, else green; OnGUI draws the hint.
 	[Fact]
 	public void FpsCounterWritesRateAndColour()
 	{
@@ -174,7 +174,7 @@ public class WorldTests : SceneTest
 		Assert.Equal(Color.green, g.material.color);
 	}
 
-	// V5: without a GUIText the counter disables itself.
+	// Without a GUIText the counter disables itself.
 	[Fact]
 	public void FpsWithoutGuiTextDisablesItself()
 	{
@@ -183,7 +183,7 @@ public class WorldTests : SceneTest
 		Assert.False(f.enabled);
 	}
 
-	// V6: the body's velocity becomes the horizontal move direction × pushPower; not below -0.3, nor a kinematic body.
+	// The body's velocity becomes the horizontal move direction × pushPower; not below -0.3, nor a kinematic body.
 	[Theory]
 	[InlineData(-0.3f, false, true)]
 	[InlineData(-0.31f, false, false)]
@@ -200,7 +200,7 @@ public class WorldTests : SceneTest
 		Assert.Equal(pushed ? new Vector3(3, 0, 1.5f) : Vector3.up, r.velocity);
 	}
 
-	// V7: FadeIn and fade raise alpha and go at 4, fadeout and desaparece lower it and go at 0, desaparece1 dims its light.
+	// FadeIn and fade raise alpha and go at 4, fadeout and desaparece lower it and go at 0, desaparece1 dims its light.
 	[Fact]
 	public void FadesChangeAlphaAndRemoveObjects()
 	{
@@ -240,7 +240,7 @@ public class WorldTests : SceneTest
 		Assert.Equal(0.6f, l.intensity, 4);
 	}
 
-	// V8: PickUpItem turns window and sound on, mouse look and flashlight off, camera to its pose; Puta puts venta back; "s" the 002 pose.
+	// PickUpItem turns window and sound on, mouse look and flashlight off, camera to its pose; Puta puts venta back; "s" gives GoWindR's pose.
 	[Fact]
 	public void WindowViewAndBack()
 	{
@@ -277,7 +277,7 @@ public class WorldTests : SceneTest
 		Assert.Equal(new Vector3(7.660723f, 2.054752f, 42.94711f), cam.transform.position);
 	}
 
-	// V8: "r" (GoWinR1) and "d" (GoWinR2) switch between the window pose (mouse look off) and the return pose.
+	// "r" (GoWinR1) and "d" (GoWinR2) switch between the window pose (mouse look off) and the return pose.
 	[Fact]
 	public void KeysSwitchBetweenTwoPoses()
 	{
@@ -307,7 +307,7 @@ public class WorldTests : SceneTest
 		}
 	}
 
-	// V9: GotHit on the head sends GoDeath up; the AI's health drops to 0 and it goes after disappearDelay.
+	// GotHit on the head sends GoDeath up; the AI's health drops to 0 and it goes after disappearDelay.
 	[Fact]
 	public void HeadHitKillsTheAi()
 	{
@@ -319,7 +319,7 @@ public class WorldTests : SceneTest
 		Assert.True(ai == null);
 	}
 
-	// V9: a collision kills only with a "Projectile" tag or a Projectile component; a rock's hit before it uses nothing up.
+	// A collision kills only with a "Projectile" tag or a Projectile component; a rock's hit before it uses nothing up.
 	[Theory]
 	[InlineData("Projectile", false, 0)]
 	[InlineData(null, true, 0)]
@@ -334,7 +334,7 @@ public class WorldTests : SceneTest
 		Assert.Equal(hp, ai.generalParameters.healthPoints);
 	}
 
-	// V9: GoDeath is sent once: later Damage or GotHit reach nothing.
+	// GoDeath is sent once: later Damage or GotHit reach nothing.
 	[Fact]
 	public void HeadSendsGoDeathOnce()
 	{
