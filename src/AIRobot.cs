@@ -91,7 +91,7 @@ public class AIRobot : MonoBehaviour {
 	
 	void Start () {
 	mirar = false;
-		nav = GetComponent (typeof (NavMeshAgent)) as NavMeshAgent;
+		nav = GetComponent<NavMeshAgent>();
 		// A high angularSpeed lets the agent turn almost at once while navigating. Facing the
 		// player in place uses rotationSpeed instead.
 		nav.angularSpeed = rotationSpeeds;
@@ -100,7 +100,7 @@ public class AIRobot : MonoBehaviour {
 		{
 			target = GameObject.FindWithTag("Player").transform;
 		}			
-		FireSound = GetComponent (typeof (AudioSource)) as AudioSource;
+		FireSound = GetComponent<AudioSource>();
 		
 		if(!activeWaypoint)
 		{

@@ -40,7 +40,7 @@ public class batteryPower : MonoBehaviour {
 			barra3.active=true;
 			barra4.active=true;
 			barra5.active=true;
-			(barra1.GetComponent(typeof(GUITexture)) as GUITexture).color=Color.white;
+			barra1.GetComponent<GUITexture>().color=Color.white;
 			luz.active=true;
 			}
 		if(bateria < 80)
@@ -51,7 +51,7 @@ public class batteryPower : MonoBehaviour {
 			barra3.active=false;
 		if(bateria < 20){
 			barra2.active=false;
-			(barra1.GetComponent(typeof(GUITexture)) as GUITexture).color=Color.red;
+			barra1.GetComponent<GUITexture>().color=Color.red;
 			}
 		// Once charge is below zero the map is destroyed, the main camera returns, and this
 		// component stops.

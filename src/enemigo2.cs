@@ -84,7 +84,7 @@ public class enemigo2 : MonoBehaviour {
 	void Start () {
 		
 		// Update uses nav from the first frame, so this object needs a NavMeshAgent.
-		nav = GetComponent (typeof (NavMeshAgent)) as NavMeshAgent;
+		nav = GetComponent<NavMeshAgent>();
 		//Look for an object with the tag of Player as the active target
 		if(target == null && GameObject.FindWithTag("Player"))
 		{

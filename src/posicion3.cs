@@ -15,8 +15,8 @@ public class posicion3 : MonoBehaviour
 	{
 		if (this.nivel == 1)
 		{
-			this.player.transform.position = new Vector3((float)- 10.7312, (float)5.167799, (float)67.53364);
-			this.player.transform.rotation = Quaternion.Euler((float)0, (float)176.1063, (float)0);
+			this.player.transform.position = new Vector3(-10.7312f, 5.167799f, 67.53364f);
+			this.player.transform.rotation = Quaternion.Euler(0, 176.1063f, 0);
 		}
 	}
 	public virtual void Galia()

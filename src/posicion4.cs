@@ -15,8 +15,8 @@ public class posicion4 : MonoBehaviour
 	{
 		if (this.nivel == 1)
 		{
-			this.player.transform.position = new Vector3((float)3.055742, (float)5.167799, (float)66.43541);
-			this.player.transform.rotation = Quaternion.Euler((float)0, (float)300.9519, (float)0);
+			this.player.transform.position = new Vector3(3.055742f, 5.167799f, 66.43541f);
+			this.player.transform.rotation = Quaternion.Euler(0, 300.9519f, 0);
 		}
 	}
 	public virtual void Parada()

@@ -119,7 +119,6 @@ namespace UnityEngine
 		public bool active { get { return gameObject.active; } set { gameObject.active = value; } }
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 
 		public Animation animation { get { return gameObject.animation; } }
 		public Renderer renderer { get { return gameObject.renderer; } }
