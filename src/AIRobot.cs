@@ -307,9 +307,7 @@ public class AIRobot : MonoBehaviour {
 	/// linecast whose first hit is the target itself.
 	/// </summary>
 	bool CanSeeTarget () {
-	bool raytoplayer=true;
-		
-		if(mirar==raytoplayer){
+		if(mirar){
 		if (Vector3.Distance(transform.position, target.position) > attackRange)
       		{
       		return false;

@@ -13,10 +13,8 @@ public class Menu : MonoBehaviour
         {
             Application.LoadLevel("MainMenu");
         }
-        int posx;
-        posx = Screen.width / 2;
-        int posy;
-        posy = Screen.height / 5;
+        int posx = Screen.width / 2;
+        int posy = Screen.height / 5;
         // The label starts at the horizontal centre rather than centring on it. On a 1280-wide
         // screen, x is 640.
         GUI.Label(new Rect(posx, posy, 200, 200), "Touch left side for movement and right to rotate");

@@ -13,10 +13,8 @@ public class MenuJump : MonoBehaviour
         {
             Application.LoadLevel("MainMenu");
         }
-        int posx;
-        posx = 100;
-        int posy;
-        posy = Screen.height / 2;
+        int posx = 100;
+        int posy = Screen.height / 2;
         // The label is fixed 100 px from the left at half height, in a 100-wide box.
         GUI.Label(new Rect(posx, posy, 100, 100), "Touch left side for movement and right to jump");
     }

@@ -9,18 +9,13 @@ public class MenuMain : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        int posx;
-        posx = Screen.width / 2;
-        int posy;
-        posy = Screen.height / 5;
-        int buttonWidth;
+        int posx = Screen.width / 2;
+        int posy = Screen.height / 5;
         // Buttons take a third of the width and a twelfth of the height. Integer division
         // truncates.
-        buttonWidth = Screen.width / 3;
-        int buttonHeight;
-        buttonHeight = Screen.height / 12;
-        int buttonYDifference;
-        buttonYDifference = Screen.height / 10;
+        int buttonWidth = Screen.width / 3;
+        int buttonHeight = Screen.height / 12;
+        int buttonYDifference = Screen.height / 10;
         // Shifting left by half a button centres it. Example: at 1200 wide, width is 400 and posx
         // is 400.
         posx -= buttonWidth / 2;

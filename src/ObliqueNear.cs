@@ -15,11 +15,9 @@ public class ObliqueNear : MonoBehaviour
     /// </summary>
     public virtual Matrix4x4 CalculateObliqueMatrix(Matrix4x4 projection, Vector4 clipPlane)
     {
-        Vector4 q;
         // q is the clip-space corner opposite the plane, taken back into camera space.
-        q = projection.inverse * new Vector4(Mathf.Sign(clipPlane.x), Mathf.Sign(clipPlane.y), 1, 1);
-        Vector4 c;
-        c = clipPlane * (2 / Vector4.Dot(clipPlane, q));
+        Vector4 q = projection.inverse * new Vector4(Mathf.Sign(clipPlane.x), Mathf.Sign(clipPlane.y), 1, 1);
+        Vector4 c = clipPlane * (2 / Vector4.Dot(clipPlane, q));
         // Indices 2, 6, 10 and 14 are the third row in Unity's column-major order. Each becomes c
         // minus the fourth row.
         projection[2] = c.x - projection[3];
@@ -31,16 +29,12 @@ public class ObliqueNear : MonoBehaviour
 
     public virtual void OnPreCull()
     {
-        Matrix4x4 projection;
-        projection = this.GetComponent<Camera>().projectionMatrix;
-        Vector3 viewSpacePlanePos;
-        viewSpacePlanePos = this.GetComponent<Camera>().worldToCameraMatrix.MultiplyPoint(this.plane.position);
-        Vector3 reflectedCameraDir;
+        Matrix4x4 projection = this.GetComponent<Camera>().projectionMatrix;
+        Vector3 viewSpacePlanePos = this.GetComponent<Camera>().worldToCameraMatrix.MultiplyPoint(this.plane.position);
         // The clip plane's normal is world down, expressed in camera space.
-        reflectedCameraDir = this.GetComponent<Camera>().worldToCameraMatrix.MultiplyVector(-Vector3.up);
+        Vector3 reflectedCameraDir = this.GetComponent<Camera>().worldToCameraMatrix.MultiplyVector(-Vector3.up);
         reflectedCameraDir.Normalize();
-        Vector4 clipPlane;
-        clipPlane = reflectedCameraDir;
+        Vector4 clipPlane = reflectedCameraDir;
         // w places the plane through plane.position.
         clipPlane.w = -Vector3.Dot(reflectedCameraDir, viewSpacePlanePos);
         this.GetComponent<Camera>().projectionMatrix = this.CalculateObliqueMatrix(projection, clipPlane);

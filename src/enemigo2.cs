@@ -229,13 +229,11 @@ public class enemigo2 : MonoBehaviour {
 
 
 	void AttackPlayer () {
-		bool f = true;
-		
 		float distanceToPlayer = (target.position - myTransform.position).magnitude;
 
 		// While persigue is false (from StopChasing until hide2), the range check is skipped and
 		// chasing keeps its last value.
-		if (persigue == f){
+		if (persigue){
 		// The agent moves at 4, but the animation is sent 3, which AIAnimation plays as walk.
 		if(distanceToPlayer < chaseRange )
 			{

@@ -40,11 +40,8 @@ public class palanca1 : MonoBehaviour
         {
             if (Input.GetTouch(0).phase == TouchPhase.Ended)
             {
-                Vector2 touchPosition;
-                touchPosition = Input.GetTouch(0).position;
-                Ray ray = Camera.main.ScreenPointToRay(touchPosition);
-                bool hitSomething = Physics.Raycast(ray, out this.hit);
-                if (hitSomething)
+                Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+                if (Physics.Raycast(ray, out this.hit))
                 {
                     // Only the name is checked. Every instance listening for "Puerta1" toggles on
                     // the same tap, each with its own puerta flag.

@@ -26,12 +26,10 @@ public class palanca2 : MonoBehaviour
     {
         if (this.entro == true)
         {
-            int posX;
             // Centres a 300-wide box. Example: on a 1920-wide screen posX is 810. The label is 50
             // high but is centred as if 200.
-            posX = (Screen.width - 300) / 2;
-            int posY;
-            posY = (Screen.height - 200) / 2;
+            int posX = (Screen.width - 300) / 2;
+            int posY = (Screen.height - 200) / 2;
             GUI.Label(new Rect(posX, posY, 300, 50), this.mensaje, this.boton);
         }
     }

@@ -68,14 +68,13 @@ public class pausemenu : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		if (level)
 		{
 			mainmenu = false;
 			if (GUI.Button(new Rect((Screen.width - 300) / 2, (Screen.height - 50) / 2, 300f, 50f), nivel1, Buttonzs))
 			{
 				Application.LoadLevel("menu");
-				if (pauseEnabled == flag)
+				if (pauseEnabled)
 				{
 					pauseEnabled = false;
 					Time.timeScale = 1f;
@@ -87,7 +86,7 @@ public class pausemenu : MonoBehaviour
 			{
 				level = false;
 				mainmenu = true;
-				if (pauseEnabled == flag)
+				if (pauseEnabled)
 				{
 					pauseEnabled = false;
 					Time.timeScale = 1f;

@@ -39,11 +39,8 @@ public class puertachica1 : MonoBehaviour
         {
             if (Input.GetTouch(0).phase == TouchPhase.Ended)
             {
-                Vector2 touchPosition;
-                touchPosition = Input.GetTouch(0).position;
-                Ray ray = Camera.main.ScreenPointToRay(touchPosition);
-                bool hitSomething = Physics.Raycast(ray, out this.hit);
-                if (hitSomething)
+                Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+                if (Physics.Raycast(ray, out this.hit))
                 {
                     // Only the name is matched. Any instance watching "door1" reacts to the same
                     // tap.
