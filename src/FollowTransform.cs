@@ -9,10 +9,6 @@ public class FollowTransform : MonoBehaviour
 
     private Transform thisTransform;
 
-    public FollowTransform()
-    {
-    }
-
     public virtual void Start()
     {
         this.thisTransform = this.transform;

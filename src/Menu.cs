@@ -3,10 +3,6 @@ using UnityEngine;
 [Serializable]
 public class Menu : MonoBehaviour
 {
-    public Menu()
-    {
-    }
-
     public virtual void OnGUI()
     {
         if (GUI.Button(new Rect(10, 10, 150, 100), "Back"))

@@ -3,10 +3,6 @@ using UnityEngine;
 [Serializable]
 public class MenuMain : MonoBehaviour
 {
-    public MenuMain()
-    {
-    }
-
     public virtual void OnGUI()
     {
         int posx = Screen.width / 2;

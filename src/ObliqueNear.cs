@@ -5,10 +5,6 @@ public class ObliqueNear : MonoBehaviour
 {
     public Transform plane;
 
-    public ObliqueNear()
-    {
-    }
-
     /// <summary>
     /// Replaces the near plane of the projection with clipPlane, given in camera space. Matrix4x4
     /// is a struct, so the caller's matrix changes only when the result is assigned.

@@ -6,9 +6,6 @@ public class controlasonido : MonoBehaviour
 {
 	public GameObject ghost;
 
-	public controlasonido ()
-	{}
-
 	public void  Update ()
 	{
 		if (ghost.audio.volume >0.01f)

@@ -7,9 +7,6 @@ public class d : MonoBehaviour
 	public float timeout;
 	public GameObject fade;
 
-	public d ()
-	{}
-
 	public void  activar ()
 	{
 		this.fade.active = true;

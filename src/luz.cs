@@ -9,9 +9,6 @@ public class luz : MonoBehaviour
 	public Texture2D LightTexture;
 	public Texture2D LightNot;
 
-	public luz ()
-	{}
-
 	public void  Update ()
 	{
 		for (int k=0; k<Input.touchCount; k++) {

@@ -10,9 +10,6 @@ public class next : MonoBehaviour
 	public GameObject nivel1;
 	public GameObject nivel2;
 
-	public next ()
-	{}
-
 	public void  Update ()
 	{
 		for (int k=0; k<Input.touchCount; k++) {

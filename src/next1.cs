@@ -8,9 +8,6 @@ public class next1 : MonoBehaviour
 	public Texture2D LightTexture;
 	public Texture2D LightNot;
 
-	public next1 ()
-	{}
-
 	public void  Update ()
 	{
 		for (int k=0; k<Input.touchCount; k++) {

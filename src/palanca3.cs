@@ -7,10 +7,6 @@ public class palanca3 : MonoBehaviour
 
     public Transform myTransform;
 
-    public palanca3()
-    {
-    }
-
     // Use this for initialization
     public virtual void Start()
     {

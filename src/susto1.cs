@@ -7,9 +7,6 @@ public class susto1 : MonoBehaviour
 	public GameObject anim;
 	public string scream;
 
-	public susto1 ()
-	{}
-
 	public void  Update ()
 	{
 		anim.animation [scream].speed = 0.8f;
