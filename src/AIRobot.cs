@@ -153,7 +153,7 @@ public class AIRobot : MonoBehaviour {
 				speed = 2;
 				//set agent speed to AI controller speed for waypointgs
 				nav.speed = speed;
-				SendMessage("SetSpeed", 2f);
+				SendMessage("SetSpeed", speed);
 				//set nave to navigat to waypojnt
 				nav.destination = activeWaypoint.transform.position;
 				
@@ -180,7 +180,7 @@ public class AIRobot : MonoBehaviour {
 			if(speed > 0)
 			{
 				speed = 0;
-				SendMessage("SetSpeed", 0f);
+				SendMessage("SetSpeed", speed);
 				
 				//get time for guard so we can 'timeout' the AI
 				//and return to patrol
@@ -227,7 +227,7 @@ public class AIRobot : MonoBehaviour {
 					
 					speed = 4;
 					nav.speed = speed;
-					SendMessage("SetSpeed", 4f);
+					SendMessage("SetSpeed", speed);
 				}
 				
 			}			
@@ -274,7 +274,7 @@ public class AIRobot : MonoBehaviour {
 			
 			speed = 4;
 			nav.speed = speed;
-			SendMessage("SetSpeed", 4f);
+			SendMessage("SetSpeed", speed);
 
 		}
 		else 
@@ -297,7 +297,7 @@ public class AIRobot : MonoBehaviour {
 			nav.Stop();
 			//no movement
 			speed = 0;
-			SendMessage("SetSpeed", 0f);
+			SendMessage("SetSpeed", speed);
 			nav.speed = speed;
 	
 		}			

@@ -148,7 +148,7 @@ public class enemigo2 : MonoBehaviour {
 				{
 					speed = 0;
 					nav.Stop();
-					SendMessage("SetSpeed", 0f);
+					SendMessage("SetSpeed", speed);
 					
 					//get time for guard so we can 'timeout' the AI
 					//and return to patrol
@@ -187,7 +187,7 @@ public class enemigo2 : MonoBehaviour {
 				{
 					Debug.Log("Back to Patrol.");
 					speed = 2;
-					SendMessage("SetSpeed", 2f);
+					SendMessage("SetSpeed", speed);
 					state = AIState.Patrol;
 				}
 				//continue chasing... from current location
@@ -260,7 +260,7 @@ public class enemigo2 : MonoBehaviour {
 				sonido.active = false;
 				sonido2.active = true;
 				speed=2;
-				SendMessage("SetSpeed", 2f);
+				SendMessage("SetSpeed", speed);
 				
 				state = AIState.Patrol;
 				return;
