@@ -19,7 +19,7 @@ public class fade : MonoBehaviour
 		gameObject.renderer.material = colorInicial;
 		colorInicial.color = new Color(0f, 0f, 0f, alph);
 		alph += velocidadFade * Time.deltaTime;
-		if (!(alph < 4f))
+		if (alph >= 4f)
 		{
 			Destroy(gameObject);
 		}

@@ -39,7 +39,7 @@ public class ventana : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		if (Time.time <= tiempocerrado) { } else
+		if (Time.time > tiempocerrado)
 		{
 			if (abierto)
 			{

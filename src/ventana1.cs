@@ -60,7 +60,7 @@ public class ventana1 : MonoBehaviour
 				}
 			}
 		}
-		if (!(Time.time <= tiempocerrado) && abierto)
+		if (Time.time > tiempocerrado && abierto)
 		{
 			anim.animation.CrossFade(animAbrir);
 			anim1.animation.CrossFade(animClose);
