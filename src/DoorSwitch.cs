@@ -34,11 +34,11 @@ public class DoorSwitch : MonoBehaviour
 
     public virtual void Update()
     {
-        Vector3 angleLookingAtButton1 = this.buttonTransform.position - this.cameraTransform.position;
+        Vector3 toButton = this.buttonTransform.position - this.cameraTransform.position;
         // The allowed look cone is set by the button's size. Example: the button is 1 unit away
         // with scale magnitude 1, so the sideways offset is 1 and the cone is 45°.
-        Vector3 angleLookingAtButton2 = this.buttonTransform.position + (this.cameraTransform.right * this.buttonTransform.localScale.magnitude) - this.cameraTransform.position;
-        float angleLookingAtButton = Vector3.Angle(angleLookingAtButton1, angleLookingAtButton2);
+        Vector3 toButtonSide = this.buttonTransform.position + (this.cameraTransform.right * this.buttonTransform.localScale.magnitude) - this.cameraTransform.position;
+        float angleLookingAtButton = Vector3.Angle(toButton, toButtonSide);
         // distToOpen defaults to 4 from the constructor. An Inspector value overrides it.
         if (Vector3.Distance(this.playerTransform.position, this.buttonTransform.position) <= this.distToOpen)
         {

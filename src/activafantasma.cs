@@ -9,10 +9,10 @@ public class activafantasma : MonoBehaviour {
 	
 	void Update () {
 
-		foreach(Touch ua in Input.touches){
+		foreach(Touch touch in Input.touches){
 	// Only touches that begin inside boton activate fantasma and hide the light. cuboghost enables
 	// and disables this component.
-	if(ua.phase == TouchPhase.Began&&boton.HitTest(ua.position)){	
+	if(touch.phase == TouchPhase.Began&&boton.HitTest(touch.position)){	
 		
 		fantasma.active=true;
 		lightObject.active=false;

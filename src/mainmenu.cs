@@ -32,16 +32,16 @@ public class mainmenu  : MonoBehaviour
 	public GUIStyle Textz;
 	private string fpskit = "THE LOST WORLD";
 	/// <summary>
-	/// p, optons and cargar select the screen; each block clears the others every frame.
+	/// mainscreen, optons and cargar select the screen; each block clears the others every frame.
 	/// </summary>
-	private bool p;
+	private bool mainscreen;
 	private bool optons;
 	private bool cargar;
     private bool carga1;
 
 	void Start () {
 		if(ismainmenu)
-			p=true;
+			mainscreen=true;
 		else
 			optons=true;
 		cargar=false;
@@ -56,8 +56,8 @@ public class mainmenu  : MonoBehaviour
     void OnGUI()
 		{
 		// The position in this array is the level index passed to SetQualityLevel.
-		string [] k= QualitySettings.names;
-		if(p){
+		string [] qualityNames= QualitySettings.names;
+		if(mainscreen){
 		// Buttons are 75 px apart: on a 1080 px screen their tops sit at 440, 515, 590, 665.
 		if (GUI.Button (new Rect ((Screen.width-300)/2,(Screen.height-200)/2, 300, 50),newgame,Buttonz))
 			{
@@ -81,7 +81,7 @@ public class mainmenu  : MonoBehaviour
 			}
 			if(cargar)		
 			{
-			p=false;
+			mainscreen=false;
 			optons=false;
 			GUI.Label (new Rect ((Screen.width-300)/2,(Screen.height-400)/2, 300, 100),carga,Textz);
 			GUILayout.BeginArea(new Rect((Screen.width - 500)/2, (Screen.height - 400)/2, 700, 350));
@@ -98,13 +98,13 @@ public class mainmenu  : MonoBehaviour
 			if(GUI.Button(new Rect((Screen.width-900)/2,Screen.height-50, 200, 50),back,Buttonz))
 				{
 				cargar=false;
-				p=true;
+				mainscreen=true;
 				}
 				
 			}
 			if(optons)
 			{
-			p=false;
+			mainscreen=false;
 			cargar=false;
 			if (GUI.Button (new Rect ((Screen.width-200)/2,(Screen.height-150)/2, 200, 50),Audio,Buttonz))
 			{ 
@@ -117,7 +117,7 @@ public class mainmenu  : MonoBehaviour
 			if(GUI.Button(new Rect((Screen.width-200)/2,Screen.height-50, 200, 50),back,Buttonz))
 			{
 			optons=false;
-			p=true;
+			mainscreen=true;
 			}
 			}
 			if(Audiob){
@@ -137,8 +137,8 @@ public class mainmenu  : MonoBehaviour
 			GUI.Label (new Rect ((Screen.width-300)/2,(Screen.height-400)/2, 300, 100),quality,Textz);
 			GUILayout.BeginArea(new Rect((Screen.width - 200)/2, (Screen.height - 200)/2, 200, 350));
 			GUILayout.BeginVertical();
-			for(int i=0;i<k.Length;i++)
-			if(GUILayout.Button(k[i],Buttonz,GUILayout.Height(50)))
+			for(int i=0;i<qualityNames.Length;i++)
+			if(GUILayout.Button(qualityNames[i],Buttonz,GUILayout.Height(50)))
 				{
 				// Passing true also applies costly settings such as anti-aliasing.
 				QualitySettings.SetQualityLevel(i,true);

@@ -10,9 +10,9 @@ public class muerte : MonoBehaviour {
 		public GameObject lightObject;
 		
 		void Update () {
-		foreach(Touch ua in Input.touches){
+		foreach(Touch touch in Input.touches){
 		// Any touch that starts anywhere on the screen activates fantasma and turns the light off.
-		if(ua.phase == TouchPhase.Began){	
+		if(touch.phase == TouchPhase.Began){	
 			
 			fantasma.active=true;
 			lightObject.active=false;

@@ -12,7 +12,7 @@ public class pausemenu : MonoBehaviour
 
 	private bool pauseEnabled;
 
-	private string nivel1;
+	private string returnMenu;
 
 	private string leve;
 
@@ -29,7 +29,7 @@ public class pausemenu : MonoBehaviour
 	public pausemenu()
 	{
 		ismainmenu = true;
-		nivel1 = "Return Menu";
+		returnMenu = "Return Menu";
 		leve = "II";
 		back = "Resume";
 	}
@@ -71,7 +71,7 @@ public class pausemenu : MonoBehaviour
 		if (level)
 		{
 			mainmenu = false;
-			if (GUI.Button(new Rect((Screen.width - 300) / 2, (Screen.height - 50) / 2, 300f, 50f), nivel1, Buttonzs))
+			if (GUI.Button(new Rect((Screen.width - 300) / 2, (Screen.height - 50) / 2, 300f, 50f), returnMenu, Buttonzs))
 			{
 				Application.LoadLevel("menu");
 				if (pauseEnabled)
